@@ -50,7 +50,7 @@ public class Explosion1 : MonoBehaviour
                 if (objects.gameObject.layer == 8 && objects.gameObject.GetComponent<StickDetect>() != null)
                 {
 
-                    objects.gameObject.GetComponent<StickDetect>().root.GetComponent<Stck>().AnimatorFalse();
+                    objects.gameObject.GetComponent<StickDetect>().root.GetComponent<Ragdoll>().AnimatorFalse();
 
                 }
 

@@ -18,7 +18,7 @@ public class canondetect : MonoBehaviour
 
 
 
-			if (root.GetComponent<Stck>().Player)
+			if (root.GetComponent<Ragdoll>().Player)
             {
                 if (oyunkontrol.instance.araver == false)
                 {
@@ -32,12 +32,12 @@ public class canondetect : MonoBehaviour
                         }
                         else
                         {
-                            root.GetComponent<Stck>().AnimatorFalse();
+                            root.GetComponent<Ragdoll>().AnimatorFalse();
                         }
                     }
                     else
                     {
-                        root.GetComponent<Stck>().AnimatorFalse();
+                        root.GetComponent<Ragdoll>().AnimatorFalse();
                     }
                 }
                     
@@ -51,15 +51,15 @@ public class canondetect : MonoBehaviour
                 
                     oyunkontrol.instance.headShotKac = 0;
 
-                    if (root.GetComponent<Stck>().root.GetComponent<enemy>().DusmanKask)
+                    if (root.GetComponent<Ragdoll>().root.GetComponent<enemy>().DusmanKask)
                     {
-                        root.GetComponent<Stck>().root.GetComponent<enemy>().DusmanKask = false;
-                        root.GetComponent<Stck>().root.GetComponent<enemy>().kask.SetActive(false);
+                        root.GetComponent<Ragdoll>().root.GetComponent<enemy>().DusmanKask = false;
+                        root.GetComponent<Ragdoll>().root.GetComponent<enemy>().kask.SetActive(false);
                         Destroy(coll.gameObject);
                     }
                     else
                     {
-                        root.GetComponent<Stck>().AnimatorFalse();
+                        root.GetComponent<Ragdoll>().AnimatorFalse();
                     }
 
             }

@@ -40,7 +40,7 @@ public class oyunkontrol : MonoBehaviour
     public bool burasiMenu;
     public GameObject[] kask;
     [HeaderAttribute("Player Settings")]
-    public Stck playerStck;
+    public Ragdoll playerStck;
     private bool videokontrol;
 
 

@@ -1,0 +1,102 @@
+// What every test starts from: a fresh engine with the example's scenes, its own PlayerPrefs
+// folder, and the log lines it raises. Tests run one at a time (the stand-in keeps static state).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class Play : IDisposable
+{
+    protected readonly List<string> Logs = new List<string>();
+    readonly string folder = Path.Combine(Path.GetTempPath(), "spear-tests-" + Guid.NewGuid());
+
+    protected Play()
+    {
+        Engine.Reset();
+        Application.persistentDataPath = folder;
+        Application.logMessageReceived += Collect;
+        UnityEngine.Random.InitState(7);
+        Advertisement.result = ShowResult.Finished;
+        Velnotia.CrossPromo.CrossPromoController.AdShown = false;
+        Scenes.Register();
+    }
+
+    void Collect(string message, string stack, LogType type)
+    {
+        Logs.Add(type == LogType.Exception ? "EXCEPTION " + message : message);
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= Collect;
+        Directory.Delete(folder, true);
+    }
+
+    protected static void Frames(float seconds)
+    {
+        for (int i = 0; i < Math.Round(seconds * 60); i++) Engine.Frame();
+    }
+
+    protected static void Until(Func<bool> done, float seconds = 30)
+    {
+        for (int i = 0; i < seconds * 60 && !done(); i++) Engine.Frame();
+        Assert.True(done(), "did not happen within " + seconds + " s");
+    }
+
+    protected static void Load(string scene)
+    {
+        Engine.LoadScene(scene);
+        Engine.Frame();
+    }
+
+    /// <summary>Opens the Menu, then starts a deathmatch from it.</summary>
+    protected static void Deathmatch()
+    {
+        Load("Menu");
+        menu.instance.deathMatchButon();
+        Frames(0.05f);
+    }
+
+    protected static T[] All<T>() where T : Component { return UnityEngine.Object.FindObjectsOfType<T>(); }
+
+    protected static enemy Foe() { return All<enemy>().FirstOrDefault(e => e.tag != "Player" && e.canli); }
+
+    protected static GameObject Player() { return GameObject.FindWithTag("Player"); }
+
+    protected static GameObject Part(GameObject stickman, string name)
+    {
+        return stickman.GetComponentsInChildren().First(t => t.name == name).gameObject;
+    }
+
+    /// <summary>Throws as the player does: a touch down at the aim point, then up.</summary>
+    protected static void Throw(Vector3 goal)
+    {
+        CannonController cannon = Player().GetComponent<CannonController>();
+        Vector2 at = Pilot.AimPoint(cannon, goal);
+        Input.SetTouches(new Touch(at, TouchPhase.Began));
+        Engine.Frame();
+        Input.SetTouches(new Touch(at, TouchPhase.Ended));
+        Engine.Frame();
+        Input.SetTouches();
+    }
+
+    protected void NoExceptions()
+    {
+        Assert.DoesNotContain(Logs, l => l.StartsWith("EXCEPTION"));
+    }
+}
+
+static class Hierarchy
+{
+    public static IEnumerable<Transform> GetComponentsInChildren(this GameObject go)
+    {
+        yield return go.transform;
+        for (int i = 0; i < go.transform.childCount; i++)
+            foreach (Transform t in go.transform.GetChild(i).gameObject.GetComponentsInChildren()) yield return t;
+    }
+}
