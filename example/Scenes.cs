@@ -353,7 +353,7 @@ public static class Scenes
             CannonController c = e.GetComponent<CannonController>();
             c.dev = true;
             c.yuruyenmi = true;
-            c.smoothTime = 20f;
+            c.smoothTime = 8f;
             c.YurumeTarget = new Vector3(-6f, 0, 0);
             Ragdoll r = e.GetComponentInChildren<Ragdoll>();
             r.devmi = true;

@@ -48,6 +48,18 @@ public abstract class Play : IDisposable
         Assert.True(done(), "did not happen within " + seconds + " s");
     }
 
+    /// <summary>Runs frames in real time until done, for what waits on a download.</summary>
+    protected static void Download(Func<bool> done)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!done() && clock.Elapsed.TotalSeconds < 10)
+        {
+            Engine.Frame();
+            System.Threading.Thread.Sleep(5);
+        }
+        Assert.True(done(), "the download did not end");
+    }
+
     protected static void Load(string scene)
     {
         Engine.LoadScene(scene);
@@ -83,6 +95,27 @@ public abstract class Play : IDisposable
         Input.SetTouches(new Touch(at, TouchPhase.Ended));
         Engine.Frame();
         Input.SetTouches();
+    }
+
+    /// <summary>A spear dropped onto a part from just above it, as a thrown one arrives.</summary>
+    protected static GameObject Hit(GameObject part)
+    {
+        GameObject prefab = Player().GetComponent<BicakKontrol>().Bicaklar[1];
+        GameObject spear = UnityEngine.Object.Instantiate(prefab, part.transform.position + new Vector3(0, 0.4f), Quaternion.identity);
+        spear.GetComponent<Rigidbody2D>().velocity = new Vector2(0, -6);
+        Frames(0.1f);
+        return spear;
+    }
+
+    /// <summary>Sets a challenge level's settings, as menu.levelButon does, and loads the Game.</summary>
+    protected static void Challenge(int enemyKind, int targets = 1, int ammo = 10)
+    {
+        foreach (var (key, value) in new[] { ("Levelmi", 1), ("iskele", 0), ("GorevTanimi", 0), ("HeadShot", 0), ("MermiVar", 1),
+            ("MermiSayisi", ammo), ("LevelHedefSayisi", targets), ("Bolum", 1), ("Level", 1), ("Hareket", 0), ("Kaskli", 0) })
+            PlayerPrefs.SetInt(key, value);
+        for (int i = 0; i < 7; i++) PlayerPrefs.SetInt("" + i, i == enemyKind ? targets : 0);
+        Load("Game");
+        oyunkontrol.instance.AciklamaPanelKapat();
     }
 
     protected void NoExceptions()
