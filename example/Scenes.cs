@@ -14,6 +14,8 @@ using Object = UnityEngine.Object;
 public static class Scenes
 {
     public const int StickmanLayer = 8;
+    /// <summary>The player's spears and the enemies' missiles: neither collides with its own kind.</summary>
+    public const int PlayerSpearLayer = 9, EnemyMissileLayer = 10;
     public static readonly Vector3 PlayerPosition = new Vector3(-1.3f, 0.9f, 0);
     /// <summary>The nine places of CannonController.AtesEt's table.</summary>
     public static readonly Vector3[] SpawnPoints = {
@@ -81,6 +83,8 @@ public static class Scenes
 
     static void MainCamera()
     {
+        Physics2D.IgnoreLayerCollision(PlayerSpearLayer, PlayerSpearLayer);
+        Physics2D.IgnoreLayerCollision(EnemyMissileLayer, EnemyMissileLayer);
         var cam = new GameObject("Main Camera") { tag = "MainCamera" };
         cam.transform.position = new Vector3(0, 1.2f, -10);
         cam.AddComponent<Camera>();
@@ -193,9 +197,9 @@ public static class Scenes
     }
 
     /// <summary>A spear (or arrow): tagged Top, with Explosion and aci; odd numbers spin (dondur).</summary>
-    public static GameObject Spear(int number)
+    public static GameObject Spear(int number, int layer = PlayerSpearLayer)
     {
-        var go = new GameObject("Bicak_" + number) { tag = "Top" };
+        var go = new GameObject("Bicak_" + number) { tag = "Top", layer = layer };
         go.AddComponent<AudioSource>();
         go.AddComponent<Rigidbody2D>();
         Add<BoxCollider2D>(go, c => c.size = new Vector2(0.5f, 0.1f));
@@ -215,7 +219,7 @@ public static class Scenes
     /// <summary>A bomb that breaks the stickmen in its radius (Explosion1).</summary>
     public static GameObject Bomb()
     {
-        var go = new GameObject("bomb") { tag = "Top" };
+        var go = new GameObject("bomb") { tag = "Top", layer = EnemyMissileLayer };
         go.AddComponent<Rigidbody2D>();
         Add<CircleCollider2D>(go, c => c.radius = 0.15f);
         GameObject kapat = Child(go.transform, "kapat");
@@ -226,7 +230,7 @@ public static class Scenes
     /// <summary>A gunner's ball (Cannonball): points along its flight, gone on its first collision.</summary>
     public static GameObject Ball()
     {
-        var go = new GameObject("ball") { tag = "Top" };
+        var go = new GameObject("ball") { tag = "Top", layer = EnemyMissileLayer };
         go.AddComponent<Rigidbody2D>();
         BoxCollider2D col = Add<BoxCollider2D>(go, c => c.size = new Vector2(0.2f, 0.2f));
         GameObject trail = Child(go.transform, "trail");
@@ -243,7 +247,7 @@ public static class Scenes
 
     static GameObject Archer(string name, bool walks)
     {
-        return Enemy(name, Spear(1), e =>
+        return Enemy(name, Spear(1, EnemyMissileLayer), e =>
         {
             enemy en = e.GetComponent<enemy>();
             en.okcu = true;
@@ -334,8 +338,8 @@ public static class Scenes
         cannon.beklemeFill = Child(canvas.transform, "beklemeFill").AddComponent<Image>();
 
         Transform Point(string name, float x, float y) { return Child(null, name, x, y).transform; }
-        GameObject plain = Enemy("enemy", Spear(1), e => { e.GetComponent<enemy>().kaskvarmi = true; e.GetComponent<enemy>().hareketedebilir = true; });
-        GameObject paratrooper = Enemy("enemyParasutcu", Spear(1), e =>
+        GameObject plain = Enemy("enemy", Spear(1, EnemyMissileLayer), e => { e.GetComponent<enemy>().kaskvarmi = true; e.GetComponent<enemy>().hareketedebilir = true; });
+        GameObject paratrooper = Enemy("enemyParasutcu", Spear(1, EnemyMissileLayer), e =>
         {
             e.GetComponent<CannonController>().parasut = true;
             Add<Donduryanlara>(e, d => { d.speed = 0.2f; d.derece = 1f; });
@@ -348,7 +352,7 @@ public static class Scenes
         Add<BoxCollider2D>(bird, c => c.size = new Vector2(0.5f, 0.3f));
         Child(bird.transform, "wings").AddComponent<Animator>();
         Engine.MakeAsset(bird);
-        GameObject giant = Enemy("dev", Spear(1), e =>
+        GameObject giant = Enemy("dev", Spear(1, EnemyMissileLayer), e =>
         {
             CannonController c = e.GetComponent<CannonController>();
             c.dev = true;

@@ -97,14 +97,19 @@ public abstract class Play : IDisposable
         Input.SetTouches();
     }
 
-    /// <summary>A spear dropped onto a part from just above it, as a thrown one arrives.</summary>
-    protected static GameObject Hit(GameObject part)
+    /// <summary>A spear that arrives at a part from the side away from the stickman's cannon and
+    /// sticks there (it is taken away after its first contact).</summary>
+    protected static void Hit(GameObject part)
     {
         GameObject prefab = Player().GetComponent<BicakKontrol>().Bicaklar[1];
-        GameObject spear = UnityEngine.Object.Instantiate(prefab, part.transform.position + new Vector3(0, 0.4f), Quaternion.identity);
-        spear.GetComponent<Rigidbody2D>().velocity = new Vector2(0, -6);
-        Frames(0.1f);
-        return spear;
+        Transform canon = part.transform.parent == null ? null : part.transform.parent.gameObject.GetComponentsInChildren().FirstOrDefault(t => t.name == "canon");
+        float side = canon == null || canon.position.x < part.transform.position.x ? 1 : -1;
+        float reach = part.GetComponent<BoxCollider2D>().size.x / 2 + 0.24f;
+        GameObject spear = UnityEngine.Object.Instantiate(prefab, part.transform.position + new Vector3(side * reach, 0), Quaternion.identity);
+        spear.GetComponent<Rigidbody2D>().velocity = new Vector2(-side, 0);
+        Engine.Frame();
+        UnityEngine.Object.Destroy(spear);
+        Engine.Frame();
     }
 
     /// <summary>Sets a challenge level's settings, as menu.levelButon does, and loads the Game.</summary>
