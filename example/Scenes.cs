@@ -139,6 +139,7 @@ public static class Scenes
 
         GameObject fakeplatform = Child(root.transform, "Fakeplatform", 0, -1.1f);
         Add<SpriteRenderer>(fakeplatform);
+        fakeplatform.AddComponent<PolygonCollider2D>();
         Add<platfomsil>(fakeplatform, p => p.speed = 0.1f);
         GameObject piece = Child(fakeplatform.transform, "piece");
         piece.AddComponent<Rigidbody2D>();
@@ -327,6 +328,7 @@ public static class Scenes
         Solid("devcollider", "DevFinal", new Vector3(-3f, 0.5f), new Vector2(0.2f, 6f), true);
         Solid("escape", "Untagged", new Vector3(-7.5f, 2f), new Vector2(0.2f, 12f)).AddComponent<gecenler>();
         new GameObject("GameManager").AddComponent<GameManager>();
+        Solid("restart", "Untagged", new Vector3(-8f, 5.6f), new Vector2(0.6f, 0.6f)).AddComponent<Restart>();
         new GameObject("NumberList").AddComponent<NumberList>();
         GameObject sky = new GameObject("sky");
         sky.AddComponent<MeshRenderer>();
