@@ -395,6 +395,7 @@ public static class Scenes
             o.parasutcuzemin = GameObject.Find("parasutcuzemin");
             o.devcollider = GameObject.Find("devcollider");
             Fill(o, canvas.transform);
+            o.headShotpanel.SetActive(false);
         });
 
         var fk = new GameObject("finalkontrol");
