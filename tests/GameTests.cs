@@ -5,9 +5,6 @@ using Xunit;
 
 public class GameTests : Play
 {
-    static oyunkontrol O { get { return oyunkontrol.instance; } }
-    static finalkontrol F { get { return finalkontrol.instance; } }
-
     [Fact]
     public void G1_DeathmatchRound_EnemyComesAtSpawnPoint_SpearBreaksIt_ScoreRises_NextAfterWaveDelay()
     {
@@ -362,10 +359,13 @@ public class GameTests : Play
     {
         Deathmatch();
         enemy foe = Foe();
+        Vector3 away = Scenes.SpawnPoints.OrderBy(p => Vector3.Distance(p, foe.transform.position)).Last();
+        enemy far = Object.Instantiate(O.enemy, away, Quaternion.identity).GetComponent<enemy>();
         GameObject bomb = O.enemywarmizrak.GetComponent<CannonController>().projectile;
         Object.Instantiate(bomb, foe.transform.position + new Vector3(0, 0.2f), Quaternion.identity);
         Frames(0.2f);
         Assert.False(foe.canli);
+        Assert.True(far.canli);
         Assert.Contains(All<Transform>(), t => t.name == "explo(Clone)");
 
         Until(() => Foe() != null, 4);

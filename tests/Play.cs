@@ -12,6 +12,8 @@ using Xunit;
 
 public abstract class Play : IDisposable
 {
+    protected static oyunkontrol O { get { return oyunkontrol.instance; } }
+    protected static finalkontrol F { get { return finalkontrol.instance; } }
     protected readonly List<string> Logs = new List<string>();
     readonly string folder = Path.Combine(Path.GetTempPath(), "spear-tests-" + Guid.NewGuid());
 

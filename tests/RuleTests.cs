@@ -5,9 +5,6 @@ using Xunit;
 
 public class RuleTests : Play
 {
-    static oyunkontrol O { get { return oyunkontrol.instance; } }
-    static finalkontrol F { get { return finalkontrol.instance; } }
-
     [Fact]
     public void FinalAndWinner_OnlyTheFirstOfThemCounts()
     {
