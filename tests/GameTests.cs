@@ -65,11 +65,7 @@ public class GameTests : Play
     [Fact]
     public void G3_HelmetedEnemy_FirstSpearTakesHelmet_SecondBreaks()
     {
-        PlayerPrefs.SetInt("Level", 8);
-        Load("Menu");
-        menu.instance.LevelModuButonu();
-        menu.instance.levelButon(8);
-        Frames(0.05f);
+        OpenLevel(8);
         O.AciklamaPanelKapat();
         Until(() => Foe() != null, 3);
         enemy foe = Foe();
@@ -263,10 +259,7 @@ public class GameTests : Play
     [Fact]
     public void G10_ChallengeLevel_PanelCountersEnemiesOneByOne_WinGivesLevelAndBonus()
     {
-        Load("Menu");
-        menu.instance.LevelModuButonu();
-        menu.instance.levelButon(1);
-        Frames(0.05f);
+        OpenLevel(1);
         Assert.True(O.aciklamaPanel.activeSelf);
         Assert.Equal(new[] { "challenge 1", "Gorev 1", "20", "3" }, new[] { O.aciklamabaslik.text, O.aciklamatext.text, O.MermiSayisiText.text, O.targetText.text });
         O.AciklamaPanelKapat();

@@ -114,6 +114,16 @@ public abstract class Play : IDisposable
         Engine.Frame();
     }
 
+    /// <summary>Opens challenge level n from the Menu as the player does.</summary>
+    protected static void OpenLevel(int n)
+    {
+        PlayerPrefs.SetInt("Level", Math.Max(n, PlayerPrefs.GetInt("Level")));
+        Load("Menu");
+        menu.instance.LevelModuButonu();
+        menu.instance.levelButon(n);
+        Frames(0.05f);
+    }
+
     /// <summary>Sets a challenge level's settings, as menu.levelButon does, and loads the Game.</summary>
     protected static void Challenge(int enemyKind, int targets = 1, int ammo = 10)
     {

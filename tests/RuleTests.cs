@@ -206,12 +206,8 @@ public class RuleTests : Play
         Deathmatch();
         Assert.True(O.kask[2].activeSelf);
 
-        PlayerPrefs.SetInt("Level", 8);
         PlayerPrefs.SetInt("toplamHeadShot", 0);
-        Load("Menu");
-        menu.instance.LevelModuButonu();
-        menu.instance.levelButon(8);
-        Frames(0.05f);
+        OpenLevel(8);
         O.AciklamaPanelKapat();
         Until(() => Foe() != null, 3);
         Hit(Part(Foe().gameObject, "head"));
