@@ -41,7 +41,6 @@ namespace UnityEngine
             scene.Clear(); invokes.Clear(); coroutines.Clear(); doomed.Clear(); scenes.Clear();
             pendingScene = -1; loadedScene = -1; physicsTime = 0; building = false;
             Time.Reset(); Input.Reset(); Physics2D.Reset(); PlayerPrefs.Reload();
-            Application.quitting = false;
         }
 
         /// <summary>Loads a scene at once (the host's start, or a test's).</summary>

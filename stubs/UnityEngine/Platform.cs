@@ -110,7 +110,6 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived;
         public static int targetFrameRate = -1;
         static string dataPath;
-        internal static bool quitting;
 
         /// <summary>Where PlayerPrefs and saved files live; the host or a test may point it elsewhere.</summary>
         public static string persistentDataPath
@@ -128,8 +127,7 @@ namespace UnityEngine
             }
         }
 
-        public static bool isQuitting { get { return quitting; } }
-        public static void Quit() { PlayerPrefs.Save(); quitting = true; }
+        public static void Quit() { PlayerPrefs.Save(); }
         public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
         public static int loadedLevel { get { return Engine.loadedScene; } }
         public static string loadedLevelName { get { return Engine.Scenes.ElementAtOrDefault(Engine.loadedScene).name; } }
