@@ -177,7 +177,6 @@ public static class Scenes
             c.bosses = Clip("bos");
             c.motor.gravity = new Vector2(0, -9.81f);
             c.motor.framePerSecond = 60;
-            c.motor.cannonBall = new CannonMotor.CannonBall();
             c.motor.arrow = new CannonMotor.Arrow();
             c.motor.trajectory = new CannonMotor.Trajectory { trajectoryRoot = dots.transform, length = player ? 20 : 0 };
             if (player) c.motor.trajectory.trajectoryObj = Engine.MakeAsset(new GameObject("dot"));
