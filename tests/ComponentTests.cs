@@ -85,7 +85,7 @@ public class ComponentTests : Play
         Hit(Part(foe, "torso"));
         AudioSource shared = Part(foe, "body").GetComponent<AudioSource>();
         Rigidbody2D head = Part(foe, "head").GetComponent<Rigidbody2D>();
-        Until(() => foe.transform.position.y > -1 && Part(foe, "legs").transform.position.y < -1.2f, 2);
+        Until(() => Part(foe, "legs").transform.position.y < -1.6f, 2);
         Assert.False(shared.isPlaying);
         head.velocity = new Vector2(0, -12);
         Until(() => shared.isPlaying, 0.5f);
