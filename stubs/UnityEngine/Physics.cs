@@ -96,7 +96,6 @@ namespace UnityEngine
     {
         public Collider2D collider;
         public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
         public ContactPoint2D[] contacts;
         public Vector2 relativeVelocity;
     }
