@@ -63,8 +63,8 @@ public class Bird : MonoBehaviour
         {
             this.canli = false;
             oyunkontrol.instance.vurulansayi++;
-            oyunkontrol.instance.sayiKontrol();
             oyunkontrol.instance.yenivurulan++;
+            oyunkontrol.instance.sayiKontrol();
             oyunkontrol.instance.kusOldu();
             // Switching to Dynamic lets the physics engine move the body now that Update no longer
             // translates it.

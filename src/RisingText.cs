@@ -8,9 +8,9 @@ using UnityEngine;
 public class RisingText : MonoBehaviour {
     public Color color = Color.white;
 
-    private Vector3 crds_delta;
+    private Vector3 crds_delta = new Vector3(0, 1, 0);
     private float alpha;
-    private float life_loss;
+    private float life_loss = 0.5f;
     private Camera cam;
 
     public void setup(int points, float duration, float rise_speed)
@@ -26,8 +26,6 @@ public class RisingText : MonoBehaviour {
 	void Start () {
         alpha = 1.0f;
         cam = GameObject.Find("Main Camera").GetComponent<Camera>();
-        crds_delta = new Vector3(0, 1, 0);
-        life_loss = 0.5f;
 	}
 	
 	// Update is called once per frame

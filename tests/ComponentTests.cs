@@ -67,13 +67,15 @@ public class ComponentTests : Play
         var go = new GameObject("points");
         go.AddComponent<TextMesh>();
         go.AddComponent<MeshRenderer>();
-        go.AddComponent<RisingText>().setup(7, 2, 1);
-        Assert.Equal("7", go.GetComponent<TextMesh>().text);
+        go.AddComponent<RisingText>().setup(15, 4, 0.5f);
+        Assert.Equal("15", go.GetComponent<TextMesh>().text);
         Frames(1f);
-        Assert.InRange(go.transform.position.y, 0.9f, 1.1f);
-        Assert.InRange(go.GetComponent<Renderer>().material.color.a, 0.45f, 0.55f);
+        Assert.InRange(go.transform.position.y, 0.45f, 0.55f);
+        Assert.InRange(go.GetComponent<Renderer>().material.color.a, 0.7f, 0.8f);
         Assert.Equal(Camera.main.transform.rotation, go.transform.rotation);
-        Frames(1.1f);
+        Frames(2.9f);
+        Assert.True(go);
+        Frames(0.2f);
         Assert.False(go);
     }
 

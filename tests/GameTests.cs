@@ -296,6 +296,7 @@ public class GameTests : Play
         Assert.False(bird.canli);
         Assert.Equal(RigidbodyType2D.Dynamic, bird.GetComponent<Rigidbody2D>().bodyType);
         Assert.Equal(1, O.vurulansayi);
+        Assert.Equal("" + (1 + F.extrapara), O.vurulansayitext.text);
 
         Challenge(3);
         Until(() => F.finalPanel.activeSelf, 12);
