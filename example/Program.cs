@@ -49,6 +49,8 @@ public class Pilot
 {
     const float Angle = 35f;
     const float Wait = 3f;
+    /// <summary>CannonController takes a drag longer than 1 as a throw, at 5 times its length.</summary>
+    const float MinSpeed = 5.5f;
     readonly System.Collections.Generic.Dictionary<enemy, float> seen = new System.Collections.Generic.Dictionary<enemy, float>();
     Touch? pressed;
 
@@ -72,14 +74,24 @@ public class Pilot
         Input.SetTouches(pressed.Value);
     }
 
-    /// <summary>The screen point to drag to so that the spear's path passes through the goal.</summary>
+    /// <summary>The screen point to drag to so that the spear's path passes through the goal: at
+    /// 35 degrees, or as far lower (down to -15) as the cannon needs to take the drag as a throw.</summary>
     public static Vector2 AimPoint(CannonController cannon, Vector3 goal)
     {
         float dx = goal.x - cannon.muzzle.position.x, dy = goal.y - cannon.muzzle.position.y;
-        float a = Angle * Mathf.Deg2Rad, g = 9.81f;
-        float speed = (float)Math.Sqrt(g * dx * dx / (2 * Math.Cos(a) * Math.Cos(a) * (dx * Math.Tan(a) - dy)));
+        float degrees = Angle;
+        while (!(Speed(dx, dy, degrees) >= MinSpeed) && degrees > -15) degrees -= 5;
+        if (!(Speed(dx, dy, degrees) >= MinSpeed)) degrees = Angle;
+        float a = degrees * Mathf.Deg2Rad;
         Vector3 start = cannon.target.transform.position;
-        Vector3 drag = start + new Vector3(-Mathf.Cos(a), -Mathf.Sin(a)) * (speed / 5f);
+        Vector3 drag = start + new Vector3(-Mathf.Cos(a), -Mathf.Sin(a)) * (Speed(dx, dy, degrees) / 5f);
         return Camera.main.WorldToScreenPoint(drag);
+    }
+
+    /// <summary>The launch speed at this angle whose path passes dx, dy from the muzzle.</summary>
+    static float Speed(float dx, float dy, float degrees)
+    {
+        double a = degrees * Mathf.Deg2Rad;
+        return (float)Math.Sqrt(9.81 * dx * dx / (2 * Math.Cos(a) * Math.Cos(a) * (dx * Math.Tan(a) - dy)));
     }
 }

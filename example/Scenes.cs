@@ -119,7 +119,8 @@ public static class Scenes
         {
             GameObject go = Child(body.transform, part, x, y);
             go.layer = StickmanLayer;
-            bodies.Add(go.AddComponent<Rigidbody2D>());
+            // Static from the start, as Ragdoll.Start makes them, so that no part moves before then.
+            bodies.Add(Add<Rigidbody2D>(go, r => r.bodyType = RigidbodyType2D.Static));
             Add<BoxCollider2D>(go, c => c.size = new Vector2(w, h));
             Add<StickDetect>(go, s => { s.root = body; s.head = part == "head"; });
             Add<HurtSound>(go, s => s.hurtSounds = new[] { Clip("hurt") });
@@ -130,14 +131,18 @@ public static class Scenes
         Part("legs", 0, -0.65f, 0.4f, 0.7f);
         ragdoll.bodies = bodies.ToArray();
 
-        GameObject canon = Child(body.transform, "canon", 0.35f * facing, 0.2f);
-        Add<BoxCollider2D>(canon, c => c.size = new Vector2(0.5f, 0.15f));
+        // Held out in front, clear of a spear that stopped on the head or torso and slides down, and
+        // of one that drops from the muzzle.
+        GameObject canon = Child(body.transform, "canon", 1.3f * facing, 0.2f);
+        Add<BoxCollider2D>(canon, c => c.size = new Vector2(0.25f, 0.15f));
         Add<canondetect>(canon, c => c.root = body);
         GameObject target = Child(root.transform, "target", 0.3f * facing, 0.3f);
         Transform muzzle = Child(root.transform, "muzzle", 0.9f * facing, 1.4f).transform;
         GameObject dots = Child(root.transform, "trajectory");
+        dots.SetActive(false);
 
-        GameObject fakeplatform = Child(root.transform, "Fakeplatform", 0, -1.1f);
+        // Under the feet: a broken stickman rests on it until platfomsil turns its collider off.
+        GameObject fakeplatform = Child(root.transform, "Fakeplatform", 0, -1.5f);
         Add<SpriteRenderer>(fakeplatform);
         fakeplatform.AddComponent<PolygonCollider2D>();
         Add<platfomsil>(fakeplatform, p => p.speed = 0.1f);
@@ -152,7 +157,7 @@ public static class Scenes
         Add<enemy>(root, e =>
         {
             e.stickmanAnimator = animator;
-            e.platform = Child(root.transform, "platform", 0, -1.1f);
+            e.platform = Child(root.transform, "platform", 0, -1.5f);
             e.Fakeplatform = fakeplatform;
             e.canon = canon;
             e.fakeCanon = Child(root.transform, "fakeCanon");
@@ -190,7 +195,8 @@ public static class Scenes
                 h.adamses = new[] { Clip("adam") };
                 h.kirilmases = new[] { Clip("kirilma") };
             });
-            Add<BoxCollider2D>(root, c => c.size = new Vector2(0.6f, 2f));
+            // At the feet, out of the way of missiles meant for the parts and the canon.
+            Add<BoxCollider2D>(root, c => { c.size = new Vector2(0.6f, 0.1f); c.offset = new Vector2(0, -1.05f); });
             Add<BicakKontrol>(root, k => k.Bicaklar = Enumerable.Range(0, 19).Select(n => Spear(Math.Max(n, 1))).ToArray());
         }
         return root;
@@ -364,6 +370,8 @@ public static class Scenes
             r.devmi = true;
             r.can = 30;
             r.canslider = Child(e.transform, "canslider").AddComponent<Slider>();
+            // A giant throws nothing, so it holds no cannon to be hit on.
+            e.GetComponent<enemy>().canon.SetActive(false);
         });
         GameObject gunner = Enemy("enemywaratesli", Ball());
         GameObject spearman = Enemy("enemywarmizrak", Bomb());

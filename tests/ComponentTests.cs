@@ -87,10 +87,10 @@ public class ComponentTests : Play
         Hit(Part(foe, "torso"));
         AudioSource shared = Part(foe, "body").GetComponent<AudioSource>();
         Rigidbody2D head = Part(foe, "head").GetComponent<Rigidbody2D>();
-        Until(() => Part(foe, "legs").transform.position.y < -1.6f, 2);
+        Until(() => Part(foe, "legs").transform.position.y < -1.4f, 3);
         Assert.False(shared.isPlaying);
-        head.velocity = new Vector2(0, -12);
-        Until(() => shared.isPlaying, 0.5f);
+        head.velocity = new Vector2(2, 11);
+        Until(() => shared.isPlaying, 2.5f);
     }
 
     [Fact]

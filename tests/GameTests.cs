@@ -19,23 +19,32 @@ public class GameTests : Play
         Input.SetTouches(new Touch(Pilot.AimPoint(cannon, goal), TouchPhase.Began));
         Engine.Frame();
         Assert.True(cannon.cizgi);
-        Vector3 dot = cannon.motor.trajectoryList[10].transform.position;
+        Vector3 dot = cannon.motor.trajectoryList[8].transform.position;
         Throw(goal);
         Assert.Equal(0f, cannon.beklemeFill.fillAmount);
         int thrown = O.genelAtilanMermiSayisi;
         Throw(goal);
         Assert.Equal(thrown, O.genelAtilanMermiSayisi);
         GameObject spear = All<Explosion>().Last(e => e.transform.position.x < 0).gameObject;
-        Frames(58f / 60);
+        Frames(46f / 60);
         Assert.True(Vector3.Distance(dot, spear.transform.position) < 0.25f);
 
         Until(() => !first.canli, 3);
         Assert.Equal("1", O.vurulansayitext.text);
+        Frames(0.3f);
+        Assert.InRange(spear.transform.position.x, first.transform.position.x - 1, first.transform.position.x + 0.5f);
         Assert.Equal(1f, cannon.beklemeFill.fillAmount, 3);
         Frames(2.3f);
         Assert.Null(Foe());
         Until(() => Foe() != null, 1);
         NoExceptions();
+
+        Deathmatch();
+        cannon = Player().GetComponent<CannonController>();
+        Input.SetTouches(new Touch(Pilot.AimPoint(cannon, goal), TouchPhase.Began));
+        Engine.Frame();
+        Assert.False(cannon.cizgi);
+        Assert.False(cannon.motor.trajectory.trajectoryRoot.gameObject.activeSelf);
     }
 
     [Fact]
@@ -115,18 +124,28 @@ public class GameTests : Play
     }
 
     [Fact]
-    public void G5_Helmet_HitTakesItOff_PlayerLivesOn()
+    public void G5_Helmet_EnemySpearTakesItOff_StopsThere_PlayerLivesOn()
     {
+        // With this seed the spear that takes the helmet off meets the torso, then slides down it.
+        UnityEngine.Random.InitState(1);
         PlayerPrefs.SetInt("kask", 1);
         PlayerPrefs.SetInt("hangikask", 1);
         Deathmatch();
         Assert.True(O.kask[1].activeSelf);
-        Hit(Part(Player(), "torso"));
-        Assert.Equal(0, PlayerPrefs.GetInt("kask"));
+        // After two kills the enemies throw at the player's distance, as AtesEt's table has it.
+        for (int i = 0; i < 2; i++)
+        {
+            Until(() => Foe() != null, 4);
+            Hit(Part(Foe().gameObject, "torso"));
+        }
+        Until(() => PlayerPrefs.GetInt("kask") == 0, 10);
         Assert.False(O.kask[1].activeSelf);
+        Explosion spear = All<Explosion>().Single(e => e.gameObject.layer == Scenes.EnemyMissileLayer && e.transform.position.x < 0);
+        Frames(0.3f);
+        Assert.InRange(spear.transform.position.x, Player().transform.position.x, Player().transform.position.x + 0.5f);
         Assert.False(O.devamPanel.activeSelf);
         Assert.True(O.oyunaktif);
-        Frames(1f);
+        Frames(0.75f);
         Assert.True(O.playerStck.canHit);
     }
 
@@ -310,16 +329,36 @@ public class GameTests : Play
         Challenge(4);
         Until(() => All<Ragdoll>().Any(r => r.devmi), 2.1f);
         Ragdoll giant = All<Ragdoll>().Single(r => r.devmi);
+        Transform walker = giant.root.transform;
         Frames(0.5f);
-        Assert.True(giant.transform.position.x < 9.4f);
-        Hit(Part(giant.gameObject, "torso"));
+        Assert.True(walker.position.x < 9.4f);
+        // Throws at the place x on the giant's way, so that the spear arrives there with the
+        // giant's point at offset, timed by the flight that the aim line shows and the giant's
+        // pace (steady once it has passed x = 7).
+        void ThrowAt(Vector3 offset, float x)
+        {
+            CannonController cannon = Player().GetComponent<CannonController>();
+            Vector3 goal = new Vector3(x, walker.position.y + offset.y);
+            Input.SetTouches(new Touch(Pilot.AimPoint(cannon, goal), TouchPhase.Began));
+            float from = walker.position.x;
+            Engine.Frame();
+            float walk = (walker.position.x - from) * 60;
+            float flight = cannon.motor.trajectoryList.FindIndex(d => d.transform.position.x >= x) / 10f + 2 / 60f;
+            Until(() => walker.position.x + offset.x + walk * flight <= x, 3);
+            Throw(goal);
+        }
+        Until(() => walker.position.x < 7, 3);
+        // Where an armed stickman holds its cannon.
+        ThrowAt(Part(giant.gameObject, "canon").transform.localPosition, 4.3f);
+        Until(() => giant.can < 30, 1.5f);
         Assert.Equal(20f, giant.canslider.value);
+        Assert.True(giant.canHit && giant.GetComponent<Animator>().enabled);
         Hit(Part(giant.gameObject, "head"));
         Assert.Equal(20f, giant.can);
-        Frames(0.35f);
-        Hit(Part(giant.gameObject, "head"));
-        Frames(0.35f);
-        Hit(Part(giant.gameObject, "legs"));
+        ThrowAt(new Vector3(0, 0.15f), 3.7f);
+        Until(() => giant.can < 20, 1.5f);
+        ThrowAt(new Vector3(0, 0.15f), 3);
+        Until(() => giant.can < 10, 1.5f);
         Assert.Equal(0f, giant.canslider.value);
         Assert.False(giant.canHit);
         Assert.True(giant.root.GetComponent<CannonController>().yurumesonlandir);
@@ -363,11 +402,15 @@ public class GameTests : Play
         Assert.Contains(All<Transform>(), t => t.name == "explo(Clone)");
 
         Until(() => Foe() != null, 4);
-        Rigidbody2D legs = Part(Foe().gameObject, "legs").GetComponent<Rigidbody2D>();
-        Hit(Part(Foe().gameObject, "head"));
-        Vector2 falling = legs.velocity;
-        Frames(1.8f);
-        Assert.True(Mathf.Atan2(legs.velocity.y - falling.y, legs.velocity.x) != 0 && (legs.velocity - falling).magnitude > 5);
+        enemy next = Foe();
+        Rigidbody2D legs = Part(next.gameObject, "legs").GetComponent<Rigidbody2D>();
+        Throw(next.transform.position + new Vector3(0, 0.15f));
+        Explosion spear = All<Explosion>().Single(e => e.gameObject.layer == Scenes.PlayerSpearLayer);
+        Until(() => !next.canli, 2);
+        Until(() => !spear, 2.1f);
+        float before = legs.velocity.x;
+        Engine.Frame();
+        Assert.True(System.Math.Abs(legs.velocity.x - before) > 1);
         Assert.Equal(2, All<Transform>().Count(t => t.name == "explo(Clone)"));
     }
 }

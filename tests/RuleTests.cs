@@ -166,13 +166,15 @@ public class RuleTests : Play
         O.araver = true;
         foreach (var (kills, delay) in new[] { (4, 3f), (5, 1f), (10, 0.2f), (16, 3f), (23, 1f) })
         {
-            int before = All<enemy>().Length;
+            // One enemy at a time, as in a round, so that none is hit by another's spear.
+            foreach (enemy e in All<enemy>().Where(e => e.tag != "Player")) Object.Destroy(e.gameObject);
+            Engine.Frame();
             O.vurulansayi = kills;
             O.enemyHazirla();
             Frames(delay - 0.05f);
-            Assert.Equal(before, All<enemy>().Length);
+            Assert.Null(Foe());
             Frames(0.1f);
-            Assert.Equal(before + 1, All<enemy>().Length);
+            Assert.NotNull(Foe());
         }
     }
 

@@ -1,7 +1,8 @@
 /*
  * Stand-in for Unity's 2D physics and camera, plain rather than a physics engine: fixed steps move
  * Dynamic bodies under gravity and forces and Kinematic bodies by their velocity; axis-aligned
- * colliders report OnCollisionEnter2D when a pair starts to overlap (no collision response);
+ * colliders report OnCollisionEnter2D when a pair starts to overlap, and a Dynamic body is kept out
+ * of what it meets along the axis of least overlap, losing its velocity into it (no bounce);
  * Raycast at a point, OverlapCircleAll, SpringJoint2D, OnMouseDown, an orthographic Camera, and a
  * 3D Physics.Raycast that finds nothing (the game has no 3D colliders).
  */
@@ -126,7 +127,10 @@ namespace UnityEngine
     {
         public static Vector2 gravity = new Vector2(0, -9.81f);
         static readonly HashSet<int> ignoredLayers = new HashSet<int>();
-        static HashSet<(int, int)> touching = new HashSet<(int, int)>();
+        static HashSet<(int, int)> touching = new HashSet<(int, int)>(), blocking = new HashSet<(int, int)>();
+        /// <summary>How far apart two shapes may be and still touch, so that a body pushed out to
+        /// the surface stays in contact.</summary>
+        const float Skin = 1e-4f;
 
         public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true)
         {
@@ -134,7 +138,7 @@ namespace UnityEngine
             if (ignore) ignoredLayers.Add(key); else ignoredLayers.Remove(key);
         }
 
-        internal static void Reset() { touching.Clear(); }
+        internal static void Reset() { touching.Clear(); blocking.Clear(); }
 
         static List<T> Live<T>() where T : Component
         {
@@ -148,10 +152,10 @@ namespace UnityEngine
 
         static bool Overlap(Collider2D a, Collider2D b)
         {
-            if (b.IsCircle) return a.DistanceTo(b.Centre) <= b.HalfSize.x;
-            if (a.IsCircle) return b.DistanceTo(a.Centre) <= a.HalfSize.x;
+            if (b.IsCircle) return a.DistanceTo(b.Centre) <= b.HalfSize.x + Skin;
+            if (a.IsCircle) return b.DistanceTo(a.Centre) <= a.HalfSize.x + Skin;
             Vector2 d = a.Centre - b.Centre;
-            return Math.Abs(d.x) <= a.HalfSize.x + b.HalfSize.x && Math.Abs(d.y) <= a.HalfSize.y + b.HalfSize.y;
+            return Math.Abs(d.x) <= a.HalfSize.x + b.HalfSize.x + Skin && Math.Abs(d.y) <= a.HalfSize.y + b.HalfSize.y + Skin;
         }
 
         static bool Moves(Rigidbody2D body) { return body != null && body.bodyType != RigidbodyType2D.Static; }
@@ -163,7 +167,8 @@ namespace UnityEngine
 
             List<Collider2D> colliders = Live<Collider2D>();
             var now = new HashSet<(int, int)>();
-            var starts = new List<(Collider2D, Collider2D)>();
+            var starts = new List<(Collider2D, Collider2D, Vector2)>();
+            var blocks = new List<(Collider2D, Collider2D, (int, int))>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
@@ -172,17 +177,47 @@ namespace UnityEngine
                     var key = (Math.Min(a.id, b.id), Math.Max(a.id, b.id));
                     now.Add(key);
                     int layers = Math.Min(a.gameObject.layer, b.gameObject.layer) * 32 + Math.Max(a.gameObject.layer, b.gameObject.layer);
-                    if (!touching.Contains(key) && (Moves(a.attachedRigidbody) || Moves(b.attachedRigidbody)) && !ignoredLayers.Contains(layers))
-                        starts.Add((a, b));
+                    if (ignoredLayers.Contains(layers)) continue;
+                    if (!touching.Contains(key) && (Moves(a.attachedRigidbody) || Moves(b.attachedRigidbody)))
+                        starts.Add((a, b, (b.attachedRigidbody?.velocity ?? Vector2.zero) - (a.attachedRigidbody?.velocity ?? Vector2.zero)));
+                    // A pair that already touched without blocking (a body turned Dynamic inside
+                    // another collider) does not hold the body.
+                    if (!touching.Contains(key) || blocking.Contains(key)) blocks.Add((a, b, key));
                 }
             touching = now;
-            foreach (var (a, b) in starts)
+            blocking = new HashSet<(int, int)>();
+            foreach (var (a, b, key) in blocks)
+                if (Block(a, b)) blocking.Add(key);
+            foreach (var (a, b, velocity) in starts)
             {
-                Vector2 va = a.attachedRigidbody?.velocity ?? Vector2.zero, vb = b.attachedRigidbody?.velocity ?? Vector2.zero;
                 var contact = new[] { new ContactPoint2D { point = MiddleOfOverlap(a, b) } };
-                Engine.SendToObject(a.gameObject, "OnCollisionEnter2D", new Collision2D { collider = b, contacts = contact, relativeVelocity = vb - va });
-                Engine.SendToObject(b.gameObject, "OnCollisionEnter2D", new Collision2D { collider = a, contacts = contact, relativeVelocity = va - vb });
+                Engine.SendToObject(a.gameObject, "OnCollisionEnter2D", new Collision2D { collider = b, contacts = contact, relativeVelocity = velocity });
+                Engine.SendToObject(b.gameObject, "OnCollisionEnter2D", new Collision2D { collider = a, contacts = contact, relativeVelocity = -velocity });
             }
+        }
+
+        static bool Dynamic(Rigidbody2D body) { return body != null && body.bodyType == RigidbodyType2D.Dynamic; }
+
+        /// <summary>Moves the Dynamic side (each half way when both are) out of the other along the
+        /// axis of least overlap; true when a body was moved.</summary>
+        static bool Block(Collider2D a, Collider2D b)
+        {
+            Rigidbody2D ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+            if (ra == rb || !Dynamic(ra) && !Dynamic(rb)) return false;
+            Vector2 d = a.Centre - b.Centre;
+            float ox = a.HalfSize.x + b.HalfSize.x - Math.Abs(d.x), oy = a.HalfSize.y + b.HalfSize.y - Math.Abs(d.y);
+            Vector2 away = ox < oy ? new Vector2(d.x < 0 ? -1 : 1, 0) : new Vector2(0, d.y < 0 ? -1 : 1);
+            float depth = Math.Max(0, Math.Min(ox, oy)) * (Dynamic(ra) && Dynamic(rb) ? 0.5f : 1);
+            if (Dynamic(ra)) Push(ra, away, depth);
+            if (Dynamic(rb)) Push(rb, -away, depth);
+            return true;
+        }
+
+        static void Push(Rigidbody2D body, Vector2 away, float depth)
+        {
+            body.transform.position += (Vector3)(away * depth);
+            float into = body.velocity.x * away.x + body.velocity.y * away.y;
+            if (into < 0) body.velocity -= away * into;
         }
 
         static Vector2 MiddleOfOverlap(Collider2D a, Collider2D b)
