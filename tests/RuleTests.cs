@@ -253,10 +253,12 @@ public class RuleTests : Play
         GameObject foe = Foe().gameObject;
         Rigidbody2D legs = Part(foe, "legs").GetComponent<Rigidbody2D>();
         Throw(foe.transform.position + new Vector3(0, 0.8f));
+        Explosion spear = All<Explosion>().Single(e => e.gameObject.layer == Scenes.PlayerSpearLayer);
         Until(() => !foe.GetComponent<enemy>().canli, 2);
-        Vector2 before = legs.velocity;
-        Frames(2f);
-        Assert.Equal(before.x, legs.velocity.x);
+        Until(() => !spear, 2.1f);
+        float before = legs.velocity.x;
+        Engine.Frame();
+        Assert.Equal(before, legs.velocity.x);
     }
 
     [Fact]
