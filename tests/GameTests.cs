@@ -403,14 +403,7 @@ public class GameTests : Play
 
         Until(() => Foe() != null, 4);
         enemy next = Foe();
-        Rigidbody2D legs = Part(next.gameObject, "legs").GetComponent<Rigidbody2D>();
-        Throw(next.transform.position + new Vector3(0, 0.15f));
-        Explosion spear = All<Explosion>().Single(e => e.gameObject.layer == Scenes.PlayerSpearLayer);
-        Until(() => !next.canli, 2);
-        Until(() => !spear, 2.1f);
-        float before = legs.velocity.x;
-        Engine.Frame();
-        Assert.True(System.Math.Abs(legs.velocity.x - before) > 1);
+        Assert.True(System.Math.Abs(SpearBlastPush(next, next.transform.position + new Vector3(0, 0.15f))) > 1);
         Assert.Equal(2, All<Transform>().Count(t => t.name == "explo(Clone)"));
     }
 }

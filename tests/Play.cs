@@ -114,6 +114,20 @@ public abstract class Play : IDisposable
         Engine.Frame();
     }
 
+    /// <summary>Throws at the goal on the foe, waits for the spear to break it and go off, and
+    /// returns how much the blast changed the speed along x of the foe's legs.</summary>
+    protected static float SpearBlastPush(enemy foe, Vector3 goal)
+    {
+        Rigidbody2D legs = Part(foe.gameObject, "legs").GetComponent<Rigidbody2D>();
+        Throw(goal);
+        Explosion spear = All<Explosion>().Single(e => e.gameObject.layer == Scenes.PlayerSpearLayer);
+        Until(() => !foe.canli, 2);
+        Until(() => !spear, 2.1f);
+        float before = legs.velocity.x;
+        Engine.Frame();
+        return legs.velocity.x - before;
+    }
+
     /// <summary>Opens challenge level n from the Menu as the player does.</summary>
     protected static void OpenLevel(int n)
     {

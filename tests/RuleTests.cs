@@ -250,15 +250,8 @@ public class RuleTests : Play
     {
         Challenge(0, targets: 2);
         Until(() => Foe() != null, 2.1f);
-        GameObject foe = Foe().gameObject;
-        Rigidbody2D legs = Part(foe, "legs").GetComponent<Rigidbody2D>();
-        Throw(foe.transform.position + new Vector3(0, 0.8f));
-        Explosion spear = All<Explosion>().Single(e => e.gameObject.layer == Scenes.PlayerSpearLayer);
-        Until(() => !foe.GetComponent<enemy>().canli, 2);
-        Until(() => !spear, 2.1f);
-        float before = legs.velocity.x;
-        Engine.Frame();
-        Assert.Equal(before, legs.velocity.x);
+        enemy foe = Foe();
+        Assert.Equal(0f, SpearBlastPush(foe, foe.transform.position + new Vector3(0, 0.8f)));
     }
 
     [Fact]
