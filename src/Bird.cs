@@ -1,7 +1,7 @@
 /*
  * Moves the object every frame by gonder horizontally and speed vertically, flipping the vertical
  * direction every derece seconds, and destroys it after 30 seconds. A collision with a
- * "Top"-tagged object clears canli so movement stops, updates counters and calls methods on
+ * "Top"-tagged object while canli clears canli so movement stops, updates counters and calls methods on
  * oyunkontrol.instance, hands the body to physics, disables the child Animator and destroys the
  * object 5 seconds later.
  */
@@ -59,7 +59,7 @@ public class Bird : MonoBehaviour
 
     private void OnCollisionEnter2D(Collision2D coll)
     {
-        if (coll.gameObject.tag == "Top")
+        if (coll.gameObject.tag == "Top" && this.canli == true)
         {
             this.canli = false;
             oyunkontrol.instance.vurulansayi++;

@@ -305,7 +305,7 @@ public class GameTests : Play
     [Fact]
     public void G11_Birds_ShotDown_OrEscapeAndLoseTheRound()
     {
-        Challenge(3);
+        Challenge(3, 2);
         Until(() => All<Bird>().Any(), 2.1f);
         Bird bird = All<Bird>().Single();
         float x = bird.transform.position.x;
@@ -316,6 +316,12 @@ public class GameTests : Play
         Assert.Equal(RigidbodyType2D.Dynamic, bird.GetComponent<Rigidbody2D>().bodyType);
         Assert.Equal(1, O.vurulansayi);
         Assert.Equal("" + (1 + F.extrapara), O.vurulansayitext.text);
+        // A spear that meets the falling bird counts it no second time.
+        Hit(bird.gameObject);
+        Frames(1.1f);
+        Assert.Equal(1, O.vurulansayi);
+        Assert.Equal("1", O.targetText.text);
+        Assert.False(F.finalPanel.activeSelf);
 
         Challenge(3);
         Until(() => F.finalPanel.activeSelf, 12);
