@@ -17,6 +17,7 @@ public class Explosion : MonoBehaviour
     AudioSource ses;
     public AudioClip saplanma;
     float depth;
+    bool carpti;
 
     // Use this for initialization
     void Awake()
@@ -38,7 +39,11 @@ public class Explosion : MonoBehaviour
         {
         	Debug.Log("TOPPATLADI_+++++++++++++++++++++++++_" + other.gameObject.name); 
             ses.PlayOneShot(saplanma);
-            StartCoroutine(DestroyObject());
+            if (!carpti)
+            {
+                carpti = true;
+                StartCoroutine(DestroyObject());
+            }
             Vector3 normal = other.contacts [0].point;
          
            
@@ -88,7 +93,7 @@ public class Explosion : MonoBehaviour
         if (PlayerPrefs.GetInt("Levelmi")==0)
         {
             Vector2 distanceVector = target.transform.position - myTransform.position;
-            float effect = 1 - (distanceVector.magnitude / explosionRadius);
+            float effect = Mathf.Clamp(1 - (distanceVector.magnitude / explosionRadius), 0f, 1f);
             target.AddForce(distanceVector.normalized * explosionForce * effect);
         }
         

@@ -21,9 +21,15 @@ public class Explosion1 : MonoBehaviour
     }
 
 
+    bool carpti;
+
     void OnCollisionEnter2D(Collision2D other)
     {
-        StartCoroutine(DestroyObject());
+        if (!carpti)
+        {
+            carpti = true;
+            StartCoroutine(DestroyObject());
+        }
     }
 
     IEnumerator DestroyObject()
@@ -71,7 +77,7 @@ public class Explosion1 : MonoBehaviour
     void AddExplosionForce(Rigidbody2D target)
     {
         Vector2 distanceVector = target.transform.position - myTransform.position;
-        float effect = 1 - (distanceVector.magnitude / explosionRadius);
+        float effect = Mathf.Clamp(1 - (distanceVector.magnitude / explosionRadius), 0f, 1f);
         target.AddForce(distanceVector.normalized * explosionForce * effect);
     }
 

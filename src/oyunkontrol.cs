@@ -266,7 +266,7 @@ public class oyunkontrol : MonoBehaviour
 
     public void cokluTopKontrolu()
     {
-        if(PlayerPrefs.GetInt("para") >= 10)
+        if(PlayerPrefs.GetInt("para") >= 10 || PlayerPrefs.GetInt("coklutop") == 1)
         {
             coklutopButonu.SetActive(true);
 
@@ -1333,10 +1333,12 @@ public class oyunkontrol : MonoBehaviour
         else if (result == ShowResult.Skipped)
         {
             Debug.LogWarning("Video was skipped - Do NOT reward the player");
+            FinalVideoizlenmedi();
         }
         else if (result == ShowResult.Failed)
         {
             Debug.LogError("Video failed to show");
+            FinalVideoizlenmedi();
         }
     }
 

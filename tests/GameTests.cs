@@ -401,15 +401,22 @@ public class GameTests : Play
         Vector3 away = Scenes.SpawnPoints.OrderBy(p => Vector3.Distance(p, foe.transform.position)).Last();
         enemy far = Object.Instantiate(O.enemy, away, Quaternion.identity).GetComponent<enemy>();
         GameObject bomb = O.enemywarmizrak.GetComponent<CannonController>().projectile;
-        Object.Instantiate(bomb, foe.transform.position + new Vector3(0, 0.2f), Quaternion.identity);
+        // Where the head meets the torso, the bomb touches both at once: it still goes off once.
+        Object.Instantiate(bomb, foe.transform.position + new Vector3(0, 0.6f), Quaternion.identity);
         Frames(0.2f);
         Assert.False(foe.canli);
         Assert.True(far.canli);
-        Assert.Contains(All<Transform>(), t => t.name == "explo(Clone)");
+        Assert.Single(All<Transform>(), t => t.name == "explo(Clone)");
 
         Until(() => Foe() != null, 4);
         enemy next = Foe();
         Assert.True(System.Math.Abs(SpearBlastPush(next, next.transform.position + new Vector3(0, 0.15f))) > 1);
         Assert.Equal(2, All<Transform>().Count(t => t.name == "explo(Clone)"));
+
+        // A spear that comes to rest on a head and a torso at once goes off once too.
+        Object.Instantiate(O.enemy, away, Quaternion.identity);
+        Object.Instantiate(Player().GetComponent<BicakKontrol>().Bicaklar[1], away + new Vector3(0, 0.6f), Quaternion.identity);
+        Frames(2.2f);
+        Assert.Equal(3, All<Transform>().Count(t => t.name == "explo(Clone)"));
     }
 }

@@ -143,20 +143,23 @@ public class RuleTests : Play
         Advertisement.result = ShowResult.Skipped;
         O.FinalVideoizle();
         Assert.Contains("Video was skipped - Do NOT reward the player", Logs);
-        Assert.True(O.devamPanel.activeSelf);
-        Assert.Equal(0f, Time.timeScale);
-        Frames(6.1f);
-        Assert.True(O.devamPanel.activeSelf);
-
+        Assert.False(O.devamPanel.activeSelf);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(O.playerStck.canHit);
+        Until(() => F.finalPanel.activeSelf, 2.1f);
+        int para = PlayerPrefs.GetInt("para");
         Advertisement.result = ShowResult.Failed;
-        O.FinalVideoizle();
-        Assert.Contains("Video failed to show", Logs);
-        Assert.Equal(0f, Time.timeScale);
-
-        F.final(2);
         F.ShowRewardedVideo();
-        Assert.Equal(2, PlayerPrefs.GetInt("para"));
+        Assert.Equal(para, PlayerPrefs.GetInt("para"));
+
+        Challenge(0, targets: 2, ammo: 5);
+        O.FinaliciGeriSayim();
+        O.FinalVideoizle();
         Assert.Equal(2, Logs.Count(l => l == "Video failed to show"));
+        Assert.False(O.devamPanel.activeSelf);
+        Assert.True(O.mermiBitti);
+        Frames(2.1f);
+        Assert.Equal("you fail", F.levelFinalText.text);
     }
 
     [Fact]

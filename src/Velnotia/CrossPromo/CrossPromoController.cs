@@ -98,6 +98,9 @@ namespace Velnotia.CrossPromo
         CrossPromoDescriptor ParseResponse(string json)
         {
             string osKey = KEY_ANDROID;
+#if UNITY_IOS
+            osKey = KEY_IOS;
+#endif
             var descriptor = new CrossPromoDescriptor();
 
             var parsed = JSON.Parse(json);
