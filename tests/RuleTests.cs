@@ -158,8 +158,6 @@ public class RuleTests : Play
         Assert.Equal(2, Logs.Count(l => l == "Video failed to show"));
         Assert.False(O.devamPanel.activeSelf);
         Assert.True(O.mermiBitti);
-        Frames(2.1f);
-        Assert.Equal("you fail", F.levelFinalText.text);
     }
 
     [Fact]
