@@ -788,7 +788,6 @@ public class oyunkontrol : MonoBehaviour
         pos3Sayi++;
     }
     private int headshotSayisi;
-    //§1
     public void Win1()
     {
         if (oyundevam)
@@ -918,13 +917,11 @@ public class oyunkontrol : MonoBehaviour
 
     private bool oyundevam;
 
-    //§2
     public void Win2()
     {
         finalkontrol.instance.Winner(yenivurulan);
     }
     // FAİL KODLARI
-    //~1
     public void fail1()
     {
         if (oyundevam)
@@ -1133,7 +1130,6 @@ public class oyunkontrol : MonoBehaviour
 
     }
 
-    //~2
     void fail2()
     {
         finalkontrol.instance.final(yenivurulan);
