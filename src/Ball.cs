@@ -2,7 +2,6 @@
  * Removes its own object on its first collision of any kind, whatever the other object's tag is.
  */
 using UnityEngine;
-using SerializeField = UnityEngine.SerializeField;
 
 public class Ball : MonoBehaviour
 {

@@ -4,7 +4,6 @@
  * with anything in that time.
  */
 using UnityEngine;
-using SerializeField = UnityEngine.SerializeField;
 
 public class Cannonball : MonoBehaviour
 {

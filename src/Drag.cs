@@ -5,7 +5,6 @@
  * converted with the Camera on this script's own object.
  */
 using UnityEngine;
-using SerializeField = UnityEngine.SerializeField;
 
 public class Drag : MonoBehaviour
 {

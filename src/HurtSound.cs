@@ -3,7 +3,6 @@
  * the parent, reused or added at start, so all parts under one parent share it.
  */
 using UnityEngine;
-using SerializeField = UnityEngine.SerializeField;
 
 public class HurtSound : MonoBehaviour
 {

@@ -4,7 +4,6 @@
  * the flag set it only calls kaskkapat.
  */
 using UnityEngine;
-using SerializeField = UnityEngine.SerializeField;
 
 public class PlayerHealth : MonoBehaviour
 {

@@ -7,7 +7,6 @@
  */
 using UnityEngine;
 using UnityEngine.UI;
-using SerializeField = UnityEngine.SerializeField;
 
 public class Ragdoll : MonoBehaviour
 {

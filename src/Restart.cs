@@ -3,7 +3,6 @@
  * meaning three or more, touch the screen anywhere.
  */
 using UnityEngine;
-using SerializeField = UnityEngine.SerializeField;
 
 public class Restart : MonoBehaviour
 {

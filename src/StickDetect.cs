@@ -6,7 +6,6 @@
  * lets a giant win, and a ParasutColider contact lands a parachutist.
  */
 using UnityEngine;
-using SerializeField = UnityEngine.SerializeField;
 
 public class StickDetect : MonoBehaviour
 {

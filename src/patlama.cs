@@ -3,7 +3,6 @@
  * 20 to 49 units to the right of it and 20 to 49 units above it.
  */
 using UnityEngine;
-using SerializeField = UnityEngine.SerializeField;
 
 public class patlama : MonoBehaviour
 {

@@ -3,7 +3,6 @@
  * the platform stops colliding while it may still be visible.
  */
 using UnityEngine;
-using SerializeField = UnityEngine.SerializeField;
 
 public class platfomsil : MonoBehaviour
 {
