@@ -20,57 +20,57 @@ public class Bird : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        this.canli = true;
-        this.cevir = true;
+        canli = true;
+        cevir = true;
         // degis schedules itself again each time it runs, so this one call keeps the direction
         // alternating until the object is destroyed.
-        base.Invoke("degis", this.derece);
-        UnityEngine.Object.Destroy(base.gameObject, 30f);
+        Invoke("degis", derece);
+        Destroy(gameObject, 30f);
     }
 
     // Update is called once per frame
     void Update()
     {
-        if (this.canli == true)
+        if (canli == true)
         {
-            if (this.cevir == true)
+            if (cevir == true)
             {
-                base.transform.Translate(gonder, speed, 0f);
+                transform.Translate(gonder, speed, 0f);
             }
             else
             {
-                base.transform.Translate(gonder, -speed, 0f);
+                transform.Translate(gonder, -speed, 0f);
             }
         }
     }
 
     private void degis()
     {
-        if (this.cevir == true)
+        if (cevir == true)
         {
-            this.cevir = false;
+            cevir = false;
         }
         else
         {
-            this.cevir = true;
+            cevir = true;
         }
-        base.Invoke("degis", this.derece);
+        Invoke("degis", derece);
     }
 
     private void OnCollisionEnter2D(Collision2D coll)
     {
-        if (coll.gameObject.tag == "Top" && this.canli == true)
+        if (coll.gameObject.tag == "Top" && canli == true)
         {
-            this.canli = false;
+            canli = false;
             oyunkontrol.instance.vurulansayi++;
             oyunkontrol.instance.yenivurulan++;
             oyunkontrol.instance.sayiKontrol();
             oyunkontrol.instance.kusOldu();
             // Switching to Dynamic lets the physics engine move the body now that Update no longer
             // translates it.
-            base.GetComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Dynamic;
-            base.GetComponentInChildren<Animator>().enabled = false;
-            UnityEngine.Object.Destroy(base.gameObject, 5f);
+            GetComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Dynamic;
+            GetComponentInChildren<Animator>().enabled = false;
+            Destroy(gameObject, 5f);
         }
     }
 }

@@ -238,8 +238,6 @@ public class CannonController : MonoBehaviour
 
 
 
-		muzzle.position = muzzle.position;
-
         if (oyunkontrol.instance.oyunaktif)
         {
 
@@ -436,13 +434,13 @@ public class CannonController : MonoBehaviour
 						Vector2 sagtop = motor.GetDirection(target.transform.eulerAngles.z + 10, speed);
 						Vector2 soltop = motor.GetDirection(target.transform.eulerAngles.z - 10, speed);
 
-						GameObject bomb = Instantiate(projectile, muzzle.position, Quaternion.identity) as GameObject;
+						GameObject bomb = Instantiate(projectile, muzzle.position, Quaternion.identity);
 						bomb.GetComponent<Rigidbody2D>().AddForce(thisDir * motor.framePerSecond);
 
 						if (PlayerPrefs.GetInt("coklutop") == 1)
 						{
-							GameObject bombsag = Instantiate(projectile, muzzle.position, Quaternion.identity) as GameObject;
-							GameObject bombsol = Instantiate(projectile, muzzle.position, Quaternion.identity) as GameObject;
+							GameObject bombsag = Instantiate(projectile, muzzle.position, Quaternion.identity);
+							GameObject bombsol = Instantiate(projectile, muzzle.position, Quaternion.identity);
 
 							bombsag.GetComponent<Rigidbody2D>().AddForce(sagtop * motor.framePerSecond);
 							bombsol.GetComponent<Rigidbody2D>().AddForce(soltop * motor.framePerSecond);
@@ -465,13 +463,13 @@ public class CannonController : MonoBehaviour
 					Vector2 sagtop = motor.GetDirection(target.transform.eulerAngles.z + 10, speed);
 					Vector2 soltop = motor.GetDirection(target.transform.eulerAngles.z - 10, speed);
 
-					GameObject bomb = Instantiate(projectile, muzzle.position, Quaternion.identity) as GameObject;
+					GameObject bomb = Instantiate(projectile, muzzle.position, Quaternion.identity);
 					bomb.GetComponent<Rigidbody2D>().AddForce(thisDir * motor.framePerSecond);
 					Debug.Log("coklutop" + PlayerPrefs.GetInt("coklutop"));
 					if (PlayerPrefs.GetInt("coklutop") == 1)
 					{
-						GameObject bombsag = Instantiate(projectile, muzzle.position, Quaternion.identity) as GameObject;
-						GameObject bombsol = Instantiate(projectile, muzzle.position, Quaternion.identity) as GameObject;
+						GameObject bombsag = Instantiate(projectile, muzzle.position, Quaternion.identity);
+						GameObject bombsol = Instantiate(projectile, muzzle.position, Quaternion.identity);
 
 						bombsag.GetComponent<Rigidbody2D>().AddForce(sagtop * motor.framePerSecond);
 						bombsol.GetComponent<Rigidbody2D>().AddForce(soltop * motor.framePerSecond);
@@ -633,7 +631,7 @@ public class CannonController : MonoBehaviour
 			}
 
 			Vector2 thisDir = motor.GetDirection(rand, mesafe);
-			GameObject bomb = Instantiate(projectile, muzzle.position, Quaternion.identity) as GameObject;
+			GameObject bomb = Instantiate(projectile, muzzle.position, Quaternion.identity);
 			bomb.GetComponent<Rigidbody2D>().AddForce(thisDir * motor.framePerSecond);
 
 
@@ -651,7 +649,7 @@ public class CannonController : MonoBehaviour
 			float modface = Random.Range(1, 3);
 
 			Vector2 thisDir = motor.GetDirection(rand, mesafe+ modface);
-			GameObject bomb = Instantiate(projectile, muzzle.position, Quaternion.identity) as GameObject;
+			GameObject bomb = Instantiate(projectile, muzzle.position, Quaternion.identity);
 			bomb.GetComponent<Rigidbody2D>().AddForce(thisDir * motor.framePerSecond);
 
 			ses.PlayOneShot(vurmases[Random.Range(0, vurmases.Length)]);

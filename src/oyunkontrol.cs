@@ -39,7 +39,7 @@ public class oyunkontrol : MonoBehaviour
     public bool oyunhazir;
     public bool burasiMenu;
     public GameObject[] kask;
-    [HeaderAttribute("Player Settings")]
+    [Header("Player Settings")]
     public Ragdoll playerStck;
     private bool videokontrol;
 
@@ -308,8 +308,7 @@ public class oyunkontrol : MonoBehaviour
         {
             
             atilanmermi++;
-            int tut = mermisayisi - atilanmermi;
-            MermiSayisiText.text = "" + tut;
+            MermiSayisiText.text = "" + (mermisayisi - atilanmermi);
             Debug.Log("AtilanmermiGuncelle");
             if (atilanmermi >= mermisayisi && mermikontrolicin == false)
             {
@@ -409,12 +408,9 @@ public class oyunkontrol : MonoBehaviour
 
     public void sayiKontrol()
     {
-        int tutarliuzay = yenivurulan + finalkontrol.instance.extrapara;
-        vurulansayitext.text = "" + tutarliuzay;
-        
-
-        int deneme = yenivurulan + finalkontrol.instance.extrapara;
-        para.text = "" + deneme;
+        int skor = yenivurulan + finalkontrol.instance.extrapara;
+        vurulansayitext.text = "" + skor;
+        para.text = "" + skor;
     }
 
 
@@ -1321,8 +1317,7 @@ public class oyunkontrol : MonoBehaviour
                 devamPanel.SetActive(false);
                 Time.timeScale = 1;
                 mermisayisi = mermisayisi + 5;
-                int tutmik = mermisayisi - atilanmermi;
-                MermiSayisiText.text = "" + tutmik;
+                MermiSayisiText.text = "" + (mermisayisi - atilanmermi);
                 Invoke("aravermeBitti", 3);
             }
         }
