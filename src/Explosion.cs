@@ -44,7 +44,6 @@ public class Explosion : MonoBehaviour
                 carpti = true;
                 StartCoroutine(DestroyObject());
             }
-            Vector3 normal = other.contacts [0].point;
          
            
      

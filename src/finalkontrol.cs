@@ -118,8 +118,7 @@ public class finalkontrol : MonoBehaviour
         if (tek)
         {
 
-            int newpuan = puan;
-            newpuan += extrapara;
+            int newpuan = puan + extrapara;
             
 
             
@@ -177,15 +176,14 @@ public class finalkontrol : MonoBehaviour
 
                 if (PlayerPrefs.GetInt("iskele") == 0)
                 {
-                    bestpuantext.text = string.Empty + PlayerPrefs.GetInt("best");
+                    bestpuantext.text = "" + PlayerPrefs.GetInt("best");
                 }
                 else
                 {
-                    bestpuantext.text = string.Empty + PlayerPrefs.GetInt("bestwar");
+                    bestpuantext.text = "" + PlayerPrefs.GetInt("bestwar");
                 }
 
-                int pp = puan + extrapara;
-                puantext.text = string.Empty + pp;
+                puantext.text = "" + newpuan;
 
             }
             else
@@ -206,14 +204,13 @@ public class finalkontrol : MonoBehaviour
             // because only Winner sets it.
             int paracek = puan + extrapara;
 
-            int paravarki = PlayerPrefs.GetInt("para") + paracek;
-            PlayerPrefs.SetInt("para", paravarki);
+            PlayerPrefs.SetInt("para", PlayerPrefs.GetInt("para") + paracek);
 
             kazanilanpara = puan;
            
 
             Debug.Log("para setlendi");
-            paratext.text = string.Empty + (puan + extrapara);
+            paratext.text = "" + (puan + extrapara);
 
 
 
@@ -233,7 +230,7 @@ public class finalkontrol : MonoBehaviour
         {
             // Reports level completion to GameAnalytics with the "Bolum" number and puan as the
             // score.
-            GameAnalyticsSDK.GameAnalytics.NewProgressionEvent(GameAnalyticsSDK.GAProgressionStatus.Complete, "Level", "" + PlayerPrefs.GetInt("Bolum").ToString(), puan);
+            GameAnalyticsSDK.GameAnalytics.NewProgressionEvent(GameAnalyticsSDK.GAProgressionStatus.Complete, "Level", PlayerPrefs.GetInt("Bolum").ToString(), puan);
 
 
             if (PlayerPrefs.GetInt("newSpears") == 1)
@@ -289,14 +286,13 @@ public class finalkontrol : MonoBehaviour
 
             int paracek = puan + extrapara + levelparasi;
 
-            int paravarki = PlayerPrefs.GetInt("para") + paracek;
-            PlayerPrefs.SetInt("para", paravarki);
+            PlayerPrefs.SetInt("para", PlayerPrefs.GetInt("para") + paracek);
 
 
             kazanilanpara = puan;
 
             Debug.Log("para setlendi");
-            paratext.text = string.Empty + (puan + extrapara + levelparasi);
+            paratext.text = "" + (puan + extrapara + levelparasi);
 
 
 
@@ -314,7 +310,7 @@ public class finalkontrol : MonoBehaviour
             // differ from Level and drop the bonus.
             if (PlayerPrefs.GetInt("ParaliLevel") == 0 && PlayerPrefs.GetInt("Bolum") == PlayerPrefs.GetInt("Level"))
             {
-                PlayerPrefs.SetInt("Level", (PlayerPrefs.GetInt("Level") + 1));
+                PlayerPrefs.SetInt("Level", PlayerPrefs.GetInt("Level") + 1);
             }
 
             finalPanel.SetActive(true);
@@ -394,7 +390,7 @@ public class finalkontrol : MonoBehaviour
             {
                 PlayerPrefs.SetInt("reklam", 0);
 
-                GameAnalyticsSDK.GameAnalytics.NewProgressionEvent(GameAnalyticsSDK.GAProgressionStatus.Complete, "Reklam", "" + PlayerPrefs.GetInt("Bolum").ToString(), 1);
+                GameAnalyticsSDK.GameAnalytics.NewProgressionEvent(GameAnalyticsSDK.GAProgressionStatus.Complete, "Reklam", PlayerPrefs.GetInt("Bolum").ToString(), 1);
 
                 ReklamScript.InsterstitialGoster();
                 
@@ -432,7 +428,7 @@ public class finalkontrol : MonoBehaviour
             // These stored values and the Menu load below happen only for a finished video.
             PlayerPrefs.SetInt("videoizlendi", 1);
              
-            int videopara = (kazanilanpara + extrapara + levelparasi);
+            int videopara = kazanilanpara + extrapara + levelparasi;
 
             PlayerPrefs.SetInt("videoparasi", videopara);
 
@@ -459,7 +455,7 @@ public class finalkontrol : MonoBehaviour
         {
             // "SilahKodu" indexes both silah and Gorev, so it must be within both array lengths.
             uyariLogo.sprite = silah[PlayerPrefs.GetInt("SilahKodu")];
-            GorevAciklamaText.text = string.Empty + Gorev[PlayerPrefs.GetInt("SilahKodu")];
+            GorevAciklamaText.text = "" + Gorev[PlayerPrefs.GetInt("SilahKodu")];
             GorevUyariPaneli.SetActive(true);
         }
     }

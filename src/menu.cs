@@ -214,7 +214,7 @@ public class menu : MonoBehaviour {
 
 		if (PlayerPrefs.GetFloat("spearFill") == 0)
 		{
-			var fill = (1f / ToplamSilahSayisi);
+			var fill = 1f / ToplamSilahSayisi;
 			PlayerPrefs.SetFloat("spearFillEkle", fill);
 			PlayerPrefs.SetFloat("spearFill", fill);
 		}
