@@ -62,9 +62,9 @@ public class CannonMotor
 	{
 		for (int i = 0; i < trajectory.length; i++)
 		{
-			GameObject be = MonoBehaviour.Instantiate(trajectory.trajectoryObj);
-			be.transform.parent = trajectory.trajectoryRoot;
-			trajectoryList.Add(be);
+			GameObject dot = MonoBehaviour.Instantiate(trajectory.trajectoryObj);
+			dot.transform.parent = trajectory.trajectoryRoot;
+			trajectoryList.Add(dot);
 		}
 	}
 
@@ -81,7 +81,7 @@ public class CannonMotor
         }
     }
 
-    public void RederGUI()
+    public void RenderGUI()
     {
         GUIUtility.RotateAroundPivot(arrow.rotAngle, new Vector2(arrow.arrowRect.x, arrow.arrowRect.y + 32));
     }
@@ -127,7 +127,7 @@ public class CannonController : MonoBehaviour
     public bool dev;
 	public bool yuruyor;
 	public bool yurumesonlandir;
-	float yVelocity;
+	float xVelocity;
 	public bool atisbekleme;
 
 
@@ -230,7 +230,7 @@ public class CannonController : MonoBehaviour
             {
 
                 
-                float newPosition = Mathf.SmoothDamp(transform.position.x, YurumeTarget.x-1f, ref yVelocity, smoothTime);
+                float newPosition = Mathf.SmoothDamp(transform.position.x, YurumeTarget.x-1f, ref xVelocity, smoothTime);
                 transform.position = new Vector3(newPosition, transform.position.y, transform.position.z);
             }
 				
@@ -363,9 +363,9 @@ public class CannonController : MonoBehaviour
                 }
 
                 Vector2 arrowStartPos = Camera.main.WorldToScreenPoint(target.transform.position);
-                float arrowWitdh = Vector2.Distance(arrowStartPos, Input.mousePosition);
+                float arrowWidth = Vector2.Distance(arrowStartPos, Input.mousePosition);
 
-                motor.arrow.arrowRect = new Rect(arrowStartPos.x, Screen.height - arrowStartPos.y - 32, arrowWitdh, 64);
+                motor.arrow.arrowRect = new Rect(arrowStartPos.x, Screen.height - arrowStartPos.y - 32, arrowWidth, 64);
 
                 motor.UpdateTrajectory(muzzle.position, motor.GetDirection(target.transform.eulerAngles.z, speed));
             }
@@ -381,7 +381,7 @@ public class CannonController : MonoBehaviour
             return;
         }
 
-        motor.RederGUI();
+        motor.RenderGUI();
     }
 
 	IEnumerator fillkontrol()
@@ -646,9 +646,9 @@ public class CannonController : MonoBehaviour
 	{
 		if (GetComponent<enemy>().canli)
         {
-			float modface = Random.Range(1, 3);
+			float ekmesafe = Random.Range(1, 3);
 
-			Vector2 thisDir = motor.GetDirection(rand, mesafe+ modface);
+			Vector2 thisDir = motor.GetDirection(rand, mesafe+ ekmesafe);
 			GameObject bomb = Instantiate(projectile, muzzle.position, Quaternion.identity);
 			bomb.GetComponent<Rigidbody2D>().AddForce(thisDir * motor.framePerSecond);
 

@@ -54,7 +54,7 @@ public class menu : MonoBehaviour {
 	public GameObject kalicikaskAktif;
 	public GameObject kalicikaskBuy;
 
-	int longint;
+	int basilanBicak;
 	public Color sari;
 	public Color koyusari;
 	public Color yesil;
@@ -2481,7 +2481,7 @@ public class menu : MonoBehaviour {
 
 	public void OnPointerDown(int a)
 	{
-		longint = a;
+		basilanBicak = a;
 
 		Debug.Log("BASILDI");
 		
@@ -2503,8 +2503,8 @@ public class menu : MonoBehaviour {
 
 	private void OnLongPress()
 	{
-		SpearsAciklamaButon(longint);
-		Debug.Log("LONG PRESS OLDU" + longint);
+		SpearsAciklamaButon(basilanBicak);
+		Debug.Log("LONG PRESS OLDU" + basilanBicak);
 	}
 
 	//unlockLevelPanel

@@ -348,11 +348,11 @@ public class oyunkontrol : MonoBehaviour
     {
         vurulantarget++;
 
-        int atilan = PlayerPrefs.GetInt("LevelHedefSayisi") - vurulantarget;
+        int kalan = PlayerPrefs.GetInt("LevelHedefSayisi") - vurulantarget;
 
-        if (atilan > 0)
+        if (kalan > 0)
         {
-            targetText.text = "" + atilan;
+            targetText.text = "" + kalan;
         }
         else
         {       
